@@ -453,6 +453,9 @@ namespace Carbox
 			// aapt resource value: 0x7f070014
 			public const int btnContinue = 2131165204;
 			
+			// aapt resource value: 0x7f07001d
+			public const int btnExit = 2131165213;
+			
 			// aapt resource value: 0x7f070017
 			public const int btnFwd = 2131165207;
 			
@@ -474,14 +477,29 @@ namespace Carbox
 			// aapt resource value: 0x7f070004
 			public const int content_frame = 2131165188;
 			
+			// aapt resource value: 0x7f07001e
+			public const int edit = 2131165214;
+			
 			// aapt resource value: 0x7f070003
 			public const int editName = 2131165187;
+			
+			// aapt resource value: 0x7f07001f
+			public const int faces = 2131165215;
+			
+			// aapt resource value: 0x7f070020
+			public const int fps = 2131165216;
 			
 			// aapt resource value: 0x7f070000
 			public const int frameLayout1 = 2131165184;
 			
 			// aapt resource value: 0x7f07001c
 			public const int frameLayout2 = 2131165212;
+			
+			// aapt resource value: 0x7f070021
+			public const int gameOver = 2131165217;
+			
+			// aapt resource value: 0x7f070022
+			public const int glLayout = 2131165218;
 			
 			// aapt resource value: 0x7f07000a
 			public const int idSurface = 2131165194;
@@ -494,6 +512,9 @@ namespace Carbox
 			
 			// aapt resource value: 0x7f07000e
 			public const int resultLayout = 2131165198;
+			
+			// aapt resource value: 0x7f070023
+			public const int scorePoints = 2131165219;
 			
 			// aapt resource value: 0x7f070009
 			public const int splashView = 2131165193;
@@ -522,6 +543,21 @@ namespace Carbox
 			// aapt resource value: 0x7f07000d
 			public const int txtPoints = 2131165197;
 			
+			// aapt resource value: 0x7f070024
+			public const int txtResultPoints = 2131165220;
+			
+			// aapt resource value: 0x7f070025
+			public const int txtResultScore = 2131165221;
+			
+			// aapt resource value: 0x7f070026
+			public const int txtResultScoreBest = 2131165222;
+			
+			// aapt resource value: 0x7f070027
+			public const int txtResultTime = 2131165223;
+			
+			// aapt resource value: 0x7f070028
+			public const int txtResultTimeScore = 2131165224;
+			
 			// aapt resource value: 0x7f07000b
 			public const int txtScore = 2131165195;
 			
@@ -547,14 +583,29 @@ namespace Carbox
 		public partial class Layout
 		{
 			
+			// aapt resource value: 0x7f030005
+			public const int game = 2130903045;
+			
+			// aapt resource value: 0x7f030006
+			public const int loading = 2130903046;
+			
 			// aapt resource value: 0x7f030000
 			public const int Login = 2130903040;
+			
+			// aapt resource value: 0x7f030007
+			public const int login = 2130903047;
 			
 			// aapt resource value: 0x7f030001
 			public const int Main = 2130903041;
 			
+			// aapt resource value: 0x7f030008
+			public const int main = 2130903048;
+			
 			// aapt resource value: 0x7f030002
 			public const int Menu = 2130903042;
+			
+			// aapt resource value: 0x7f030009
+			public const int menu = 2130903049;
 			
 			// aapt resource value: 0x7f030003
 			public const int SceneUI = 2130903043;
