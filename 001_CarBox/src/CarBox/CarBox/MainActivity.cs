@@ -151,6 +151,9 @@ namespace Carbox
 
 			LoadResourcesTimer c = new LoadResourcesTimer (this, 2000, 2000);
 			c.Start ();
+
+			StatTimer st = new StatTimer (this, 1000, 1000);
+			st.Start ();
 		}
 
 		//Start load resources
