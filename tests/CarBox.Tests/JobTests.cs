@@ -25,14 +25,20 @@ namespace CarBox.Tests
 			File.Delete("CarBox_preferences.xml");
 		}
 
-		// A new process: the launcher creates the activity; the loading screen takes 2 s.
-		void start(string nickName = null)
+		// A new process, where the launcher creates the activity.
+		void launch()
 		{
 			SystemClock.Reset();
-			if (nickName != null)
-				PreferenceManager.GetDefaultSharedPreferences(new MainActivity()).Edit().PutString("nickName", nickName).Commit();
 			mActivity = new MainActivity();
 			new Instrumentation().CallActivityOnCreate(mActivity, null);
+		}
+
+		// Launched past the loading screen, which takes 2 s.
+		void start(string nickName = null)
+		{
+			if (nickName != null)
+				PreferenceManager.GetDefaultSharedPreferences(new MainActivity()).Edit().PutString("nickName", nickName).Commit();
+			launch();
 			SystemClock.Advance(2000);
 		}
 
@@ -82,8 +88,7 @@ namespace CarBox.Tests
 		[Fact]
 		public void Start_ShowsLoadingThenLoginWhenNoNicknameIsSaved()
 		{
-			mActivity = new MainActivity();
-			new Instrumentation().CallActivityOnCreate(mActivity, null);
+			launch();
 			SystemClock.Advance(1999);
 			Assert.Equal("Loading...", ((TextView)mActivity.FindViewById<FrameLayout>(Resource.Id.content_frame).GetChildAt(0)).Text);
 			SystemClock.Advance(1);
@@ -140,8 +145,7 @@ namespace CarBox.Tests
 		[Fact]
 		public void FrameFigures_ShowTheEnginesFiguresEachSecond()
 		{
-			mActivity = new MainActivity();
-			new Instrumentation().CallActivityOnCreate(mActivity, null);
+			launch();
 			SystemClock.Advance(999);
 			Assert.Equal("", text(Resource.Id.fps));
 			SystemClock.Advance(1);
