@@ -232,6 +232,11 @@ namespace Android.OS
 			return this;
 		}
 
+		public void Cancel()
+		{
+			SystemClock.mTimers.Remove(this);
+		}
+
 		public abstract void OnFinish();
 		public abstract void OnTick(long millisUntilFinished);
 	}

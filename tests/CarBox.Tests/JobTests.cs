@@ -270,26 +270,32 @@ namespace CarBox.Tests
 		}
 
 		[Fact]
-		public void Finish_CarAtTheLastPlatformStopsTheChecks()
+		public void Finish_CarAtTheLastPlatformEndsTheGameWithTheTimeScore()
 		{
 			start("Ann");
 			tap(Resource.Id.btnStartMode1);
 			car().setPosition(new Vector3(0, 10, 450));
 			SystemClock.Advance(1000);
-			Assert.Equal("Timeout:178", text(Resource.Id.txtTime));
-			SystemClock.Advance(3000);
-			Assert.Equal("Timeout:178", text(Resource.Id.txtTime));
-			Assert.False(shown(Resource.Id.gameOver));
+			Assert.True(shown(Resource.Id.gameOver));
+			Assert.Equal("Time score:534", text(Resource.Id.txtResultTimeScore));
+			Assert.Equal("Total score:534", text(Resource.Id.txtResultScore));
+			Assert.Equal("534", setting("best_score0"));
 		}
 
 		[Fact]
-		public void Exit_ReturnsToTheMenuAndDropsTheScene()
+		public void Exit_ReturnsToTheMenuAndStopsTheGame()
 		{
 			start("Ann");
 			tap(Resource.Id.btnStartMode1);
 			tap(Resource.Id.btnExit);
 			Assert.True(shown(Resource.Id.btnStartMode1));
 			Assert.Null(Application.getScene());
+
+			// The left game's checks stop: none reaches the next game's screen.
+			SystemClock.Advance(500);
+			tap(Resource.Id.btnStartMode1);
+			SystemClock.Advance(500);
+			Assert.Equal("Timeout:179", text(Resource.Id.txtTime));
 		}
 	}
 }

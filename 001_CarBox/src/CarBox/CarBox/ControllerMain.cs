@@ -20,6 +20,7 @@ namespace Carbox
 		MainActivity mMainActivity;
 		int mScore;
 		int mTime;
+		BoxTimer mBoxTimer;
 		float finish = 0.0f;
 
 		void newRigidMesh(Vector3 pos) {
@@ -130,7 +131,7 @@ namespace Carbox
 			Routines.setText (content, Resource.Id.txtTime, "Timeout:" + mTime.ToString());
 
 			//Game over
-			if (mBoxes.Count < 1 || mTime == 0 || mVehiclePlayer.Position ().y < -5.0f) {	
+			if (mBoxes.Count < 1 || mTime == 0 || mVehiclePlayer.Position ().y < -5.0f || mVehiclePlayer.Position ().z >= finish) {	
 				Routines.setVisibe (content, Resource.Id.gameOver, ViewStates.Visible);
 
 				//Final scores
@@ -427,9 +428,13 @@ namespace Carbox
 			glLayout.AddView (mView);
 
 			//Timer for checking boxmovements
-			BoxTimer c = new BoxTimer (this, 1000, 1000);
-			c.Start ();
+			mBoxTimer = new BoxTimer (this, 1000, 1000);
+			mBoxTimer.Start ();
 			checkBoxes ();
+		}
+
+		public void stop() {
+			mBoxTimer.Cancel ();
 		}
 	}
 }

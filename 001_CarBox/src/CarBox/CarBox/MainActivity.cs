@@ -85,6 +85,7 @@ namespace Carbox
 	public class MainActivity : Activity, View.IOnKeyListener
 	{
 		Model model = new Model();
+		ControllerMain mControllerMain;
 
 		public int getMode() { return model.getMode();  }
 		public void setMode(int mode) { model.setMode(mode); }
@@ -174,11 +175,14 @@ namespace Carbox
 			var d = FindViewById<FrameLayout> (Resource.Id.content_frame);
 			d.RemoveAllViewsInLayout();
 
+			if (mControllerMain != null)
+				mControllerMain.stop ();
+
 			if (s != ModelUI.UIState.kMain) 
 				gescript.Application.onDestroyXamarin ();
 
 			if (s == ModelUI.UIState.kMain) 
-				new ControllerMain (this);
+				mControllerMain = new ControllerMain (this);
 			else
 				if (s == ModelUI.UIState.kMenu) 
 				new ControllerMenu (this);
