@@ -157,9 +157,6 @@ namespace Carbox
 				return false;
 			}
 
-			if (mVehiclePlayer.Position ().z >= finish)
-				return false;
-
 			return true;
 		}
 
