@@ -49,19 +49,19 @@ namespace Carbox
 			mScene.addPerson (r, "skeletal_selected");
 		}
 
-		class BoxDescritptor {
+		class BoxDescriptor {
 			float mMass;
 			public Vector4 mColor;
 			public int mPoints;
 
-			public BoxDescritptor(float mass, Vector4 color, int p) {
+			public BoxDescriptor(float mass, Vector4 color, int p) {
 				mMass = mass;
 				mColor = color;
 				mPoints = p;
 			}
 		}
 
-		CarBox newRigidBox(Vector3 pos, Vector3 rot, Vector3 box, float mass, float[] intertia, string shader, BoxDescritptor bd) {
+		CarBox newRigidBox(Vector3 pos, Vector3 rot, Vector3 box, float mass, float[] intertia, string shader, BoxDescriptor bd) {
 			var r = new RigidBox.RigidBoxDescriptor ();
 			r.mRigidDescriptor = new gescript.Mesh.RigidDescriptor ();
 			r.mRigidDescriptor.mMeshDescriptor.mMoveableDescriptor = new gescript.MoveableDescriptor();
@@ -94,7 +94,7 @@ namespace Carbox
 
 			foreach(CarBox a in mBoxes) 
 				if (a.Position ().y < -5.0f) {
-					p += a.mBoxDescritptor.mPoints;
+					p += a.mBoxDescriptor.mPoints;
 					d.Add (a);
 				}
 
@@ -195,11 +195,11 @@ namespace Carbox
 			mVehiclePlayer = mScene.addVehiclePlayer (vd,"perpixel_light_selected");
 
 			//BoxDescriptor 
-			BoxDescritptor[] bd = new BoxDescritptor[] {
-				new BoxDescritptor(1.0f, new Vector4(0.0f, 0.5f, 0.0f, 1.0f), 1),
-				new BoxDescritptor(5.0f, new Vector4(0.7f, 0.3f, 0.5f, 1.0f), 2),
-				new BoxDescritptor(10.0f, new Vector4(0.0f, 0.0f, 0.5f, 1.0f), 3),
-				new BoxDescritptor(20.0f, new Vector4(0.5f, 0.0f, 0.0f, 1.0f), 4),
+			BoxDescriptor[] bd = new BoxDescriptor[] {
+				new BoxDescriptor(1.0f, new Vector4(0.0f, 0.5f, 0.0f, 1.0f), 1),
+				new BoxDescriptor(5.0f, new Vector4(0.7f, 0.3f, 0.5f, 1.0f), 2),
+				new BoxDescriptor(10.0f, new Vector4(0.0f, 0.0f, 0.5f, 1.0f), 3),
+				new BoxDescriptor(20.0f, new Vector4(0.5f, 0.0f, 0.0f, 1.0f), 4),
 			};
 
 			playTime = mMainActivity.getMode () == 0 ? 180 : 90;
@@ -362,7 +362,7 @@ namespace Carbox
 
 		class CarBoxScene: PhysicsScene 
 		{
-			public CarBox addCarBox(BoxDescritptor d, RigidBox.RigidBoxDescriptor rd) 
+			public CarBox addCarBox(BoxDescriptor d, RigidBox.RigidBoxDescriptor rd) 
 			{
 				return new CarBox (this, d, rd);
 			}
@@ -394,12 +394,12 @@ namespace Carbox
 
 		class CarBox: RigidBox 
 		{
-			public BoxDescritptor mBoxDescritptor;
+			public BoxDescriptor mBoxDescriptor;
 
-			public CarBox(PhysicsScene scene, BoxDescritptor d, RigidBoxDescriptor rd)
+			public CarBox(PhysicsScene scene, BoxDescriptor d, RigidBoxDescriptor rd)
 				: base (scene, rd) 
 			{
-				mBoxDescritptor = d;
+				mBoxDescriptor = d;
 				setColor (d.mColor);
 			}
 
