@@ -114,7 +114,7 @@ namespace Carbox
 				Routines.setFrameLeft (content, Resource.Id.scorePoints, (int)(pp.x));
 				Routines.setFrameTop (content, Resource.Id.scorePoints, (int)(pp.y));
 				Routines.setText (content, Resource.Id.scorePoints, "+" + p.ToString());
-				Routines.setVisibe (content, Resource.Id.scorePoints, ViewStates.Visible);
+				Routines.setVisible (content, Resource.Id.scorePoints, ViewStates.Visible);
 
 				ObjectAnimator animationX = ObjectAnimator.OfFloat(scorePoints, "translationY", -50);
 				animationX.SetDuration(700);
@@ -132,7 +132,7 @@ namespace Carbox
 
 			//Game over
 			if (mBoxes.Count < 1 || mTime == 0 || mVehiclePlayer.Position ().y < -5.0f || mVehiclePlayer.Position ().z >= finish) {	
-				Routines.setVisibe (content, Resource.Id.gameOver, ViewStates.Visible);
+				Routines.setVisible (content, Resource.Id.gameOver, ViewStates.Visible);
 
 				//Final scores
 				//Time score

@@ -73,7 +73,7 @@ namespace Carbox
 					t.SetText( text, TextView.BufferType.Normal );
 			}
 		}
-		public static void setVisibe(View p, int res, ViewStates s)
+		public static void setVisible(View p, int res, ViewStates s)
 		{
 			if ( null != p )
 			{
