@@ -61,7 +61,7 @@ namespace Carbox
 			}
 		}
 
-		CarBox newRigidBox(Vector3 pos, Vector3 rot, Vector3 box, float mass, float[] intertia, string shader, BoxDescriptor bd) {
+		CarBox newRigidBox(Vector3 pos, Vector3 rot, Vector3 box, float mass, float[] inertia, string shader, BoxDescriptor bd) {
 			var r = new RigidBox.RigidBoxDescriptor ();
 			r.mRigidDescriptor = new gescript.Mesh.RigidDescriptor ();
 			r.mRigidDescriptor.mMeshDescriptor.mMoveableDescriptor = new gescript.MoveableDescriptor();
@@ -72,7 +72,7 @@ namespace Carbox
 			r.mRigidDescriptor.mMeshDescriptor.shader = shader;
 
 			r.mRigidDescriptor.mMass = mass;
-			r.mRigidDescriptor.mInertia = intertia;
+			r.mRigidDescriptor.mInertia = inertia;
 			r.mRigidDescriptor.mOffset = new float[]{ 
 				1, 0, 0, 0,
 				0, 1, 0, 0,
@@ -219,13 +219,13 @@ namespace Carbox
 				float ypos = 0;
 				float zpos = mMainActivity.getMode () == 0 ? 0 : r.Next (-15, 15);
 
-				float[] intertia = new float[] {
+				float[] inertia = new float[] {
 					0,
 					0,
 					0,
 				};
 					
-				newRigidBox (new Vector3 (xpos, ypos, i*(width)+zpos),new Vector3 (ry,rz,rx), new Vector3 (width,depth,width), 0, intertia,"perpixel_light",bd[0]);
+				newRigidBox (new Vector3 (xpos, ypos, i*(width)+zpos),new Vector3 (ry,rz,rx), new Vector3 (width,depth,width), 0, inertia,"perpixel_light",bd[0]);
 				finish = i*(width) + zpos;
 
 				int k = 3;
@@ -235,12 +235,12 @@ namespace Carbox
 					int xpos1 = r.Next(-15, 15);
 					float ypos1 = depth;
 					int zpos1 = r.Next(0, 4);
-					intertia = new float[] {
+					inertia = new float[] {
 						1,
 						1,
 						1
 					};
-					CarBox cb = newRigidBox (new Vector3 (xpos1+xpos, ypos1+ypos, i*(width)-width/2.0f+(j*width/k)+zpos),new Vector3 (ry,rz,rx), new Vector3 (width/k/k/k, width/k/k/k, width/k/k/k), mass, intertia,"phong_light",bd[zpos1]);
+					CarBox cb = newRigidBox (new Vector3 (xpos1+xpos, ypos1+ypos, i*(width)-width/2.0f+(j*width/k)+zpos),new Vector3 (ry,rz,rx), new Vector3 (width/k/k/k, width/k/k/k, width/k/k/k), mass, inertia,"phong_light",bd[zpos1]);
 					mBoxes.Add (cb);
 				}
 
