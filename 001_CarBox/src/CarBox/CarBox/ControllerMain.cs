@@ -116,14 +116,14 @@ namespace Carbox
 				Routines.setText (content, Resource.Id.scorePoints, "+" + p.ToString());
 				Routines.setVisible (content, Resource.Id.scorePoints, ViewStates.Visible);
 
-				ObjectAnimator animationX = ObjectAnimator.OfFloat(scorePoints, "translationY", -50);
-				animationX.SetDuration(700);
+				ObjectAnimator animationTranslation = ObjectAnimator.OfFloat(scorePoints, "translationY", -50);
+				animationTranslation.SetDuration(700);
 
-				ObjectAnimator animationY = ObjectAnimator.OfFloat(scorePoints, "alpha", 1f, 0f);
-				animationY.SetDuration(700);
+				ObjectAnimator animationAlpha = ObjectAnimator.OfFloat(scorePoints, "alpha", 1f, 0f);
+				animationAlpha.SetDuration(700);
 
 				AnimatorSet animatorSet = new AnimatorSet ();
-				animatorSet.Play(animationX).Before(animationY);
+				animatorSet.Play(animationTranslation).Before(animationAlpha);
 				animatorSet.Start ();				
 			}
 
