@@ -210,10 +210,10 @@ namespace Carbox
 			float depth = 5;
 			var r = new System.Random ();
 			for (int i = 0; i < n; i++) {
-				int r10 = 7;
-				float ry = mMainActivity.getMode () == 0 ? 0 : r.Next (0, r10);
-				float rz = mMainActivity.getMode () == 0 ? 0 : r.Next (-r10, r10);
-				float rx = mMainActivity.getMode () == 0 ? 0 : r.Next (-r10, r10);
+				int maxRotation = 7;
+				float ry = mMainActivity.getMode () == 0 ? 0 : r.Next (0, maxRotation);
+				float rz = mMainActivity.getMode () == 0 ? 0 : r.Next (-maxRotation, maxRotation);
+				float rx = mMainActivity.getMode () == 0 ? 0 : r.Next (-maxRotation, maxRotation);
 
 				float xpos = mMainActivity.getMode () == 0 ? 0 : r.Next (-15, 15);
 				float ypos = 0;
@@ -234,13 +234,13 @@ namespace Carbox
 
 					int xpos1 = r.Next(-15, 15);
 					float ypos1 = depth;
-					int zpos1 = r.Next(0, 4);
+					int boxType = r.Next(0, 4);
 					inertia = new float[] {
 						1,
 						1,
 						1
 					};
-					CarBox cb = newRigidBox (new Vector3 (xpos1+xpos, ypos1+ypos, i*(width)-width/2.0f+(j*width/k)+zpos),new Vector3 (ry,rz,rx), new Vector3 (width/k/k/k, width/k/k/k, width/k/k/k), mass, inertia,"phong_light",bd[zpos1]);
+					CarBox cb = newRigidBox (new Vector3 (xpos1+xpos, ypos1+ypos, i*(width)-width/2.0f+(j*width/k)+zpos),new Vector3 (ry,rz,rx), new Vector3 (width/k/k/k, width/k/k/k, width/k/k/k), mass, inertia,"phong_light",bd[boxType]);
 					mBoxes.Add (cb);
 				}
 
