@@ -234,7 +234,7 @@ namespace Carbox
 
 					int xpos1 = r.Next(-15, 15);
 					float ypos1 = depth;
-					int boxType = r.Next(0, 4);
+					int boxType = r.Next(0, bd.Length);
 					inertia = new float[] {
 						1,
 						1,
