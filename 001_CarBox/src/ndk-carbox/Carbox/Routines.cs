@@ -77,7 +77,7 @@ namespace Carbox
 		{
 			if ( null != p )
 			{
-				View t = (View)p.FindViewById(res);
+				View t = p.FindViewById(res);
 				if ( null != t )
 					t.Visibility = s;
 			}
@@ -86,7 +86,7 @@ namespace Carbox
 		{
 			if ( null != p )
 			{
-				View v = (View)p.FindViewById(res);
+				View v = p.FindViewById(res);
 				if ( null != v )
 				{
 					FrameLayout.LayoutParams lp = (FrameLayout.LayoutParams)v.LayoutParameters;
@@ -99,7 +99,7 @@ namespace Carbox
 		{
 			if ( null != p )
 			{
-				View v = (View)p.FindViewById(res);
+				View v = p.FindViewById(res);
 				if ( null != v )
 				{
 					FrameLayout.LayoutParams lp = (FrameLayout.LayoutParams)v.LayoutParameters;
@@ -112,7 +112,7 @@ namespace Carbox
 		{
 			if ( null != p )
 			{
-				View v = (View)p.FindViewById(res);
+				View v = p.FindViewById(res);
 				if ( null != v )
 				{
 					return v.Height;
