@@ -25,7 +25,6 @@ namespace Carbox
 
 		void newRigidMesh(Vector3 pos) {
 			var r = new gescript.Mesh.RigidDescriptor();
-			r = new gescript.Mesh.RigidDescriptor();
 			r.mMeshDescriptor.mMoveableDescriptor = new gescript.MoveableDescriptor();
 
 			r.mMeshDescriptor.mMoveableDescriptor.name = "anim";
